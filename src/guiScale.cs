@@ -1,0 +1,31 @@
+[System.Serializable]
+public class guiScale : UnityEngine.MonoBehaviour
+{
+    /// <summary>
+    /// Sized once at start to 30% of screen width and 10% of height; 800×480 gives 240×48.
+    /// </summary>
+    public virtual void Start()
+    {
+        float width = (UnityEngine.Screen.width * 0.3f);
+        float height;
+        UnityEngine.Rect pixelInset = transform.guiTexture.pixelInset;
+        pixelInset.width = width;
+        transform.guiTexture.pixelInset = pixelInset;
+        height = (UnityEngine.Screen.height * 0.1f);
+        pixelInset = transform.guiTexture.pixelInset;
+        pixelInset.height = height;
+        transform.guiTexture.pixelInset = pixelInset;
+    }
+
+    public virtual void Update()
+    {
+    }
+
+    public virtual void Main()
+    {
+    }
+
+    public guiScale()
+    {
+    }
+}

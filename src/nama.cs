@@ -1,0 +1,29 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class nama : MonoBehaviour {
+	public TouchScreenKeyboard keyboard;
+	public string en;
+	public GUIStyle style;
+	public nama() => this.en = "ENTER YOUR NAME";
+
+	/// <summary>
+	/// Sets the player colour to blue on every launch. A name that is already stored skips this
+	/// entry screen.
+	/// </summary>
+	public virtual void Awake() {
+		PlayerPrefs.SetString("Bdaman", "blue");
+		if (PlayerPrefs.GetString("nama") != string.Empty) Application.LoadLevel("menu");
+	}
+
+	/// <summary>
+	/// The text entered so far is saved on every GUI pass. The first pass stores the placeholder,
+	/// so the next launch sees a non-empty name and skips this screen.
+	/// </summary>
+	public virtual void OnGUI() {
+		GUILayout.Label("ENTER YOUR NAME", this.style, new GUILayoutOption[]{});
+		this.en = GUILayout.TextField(this.en, this.style, new GUILayoutOption[]{});
+		PlayerPrefs.SetString("nama", this.en);
+	}
+}

@@ -1,0 +1,21 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class point : MonoBehaviour {
+	public TextMesh et;
+	public point() {
+	}
+
+	public virtual void Start() {
+		// Shows the running total, then clears the per-match scores for the player and the
+		// opponent.
+		this.et.text = RuntimeServices.op_Addition("POINT : ", (object)PlayerPrefs.GetInt("totalScore"));
+		PlayerPrefs.SetInt("gameScore", 0);
+		PlayerPrefs.SetInt("scoreAI", 0);
+	}
+
+	public virtual void Update() {
+	}
+}

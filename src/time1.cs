@@ -1,0 +1,88 @@
+using System.Collections;
+using System.Collections.Generic;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[System.Serializable]
+public class time1 : MonoBehaviour
+{
+	public float time;
+
+	public int fv;
+
+	public bool mula;
+
+	public GUIText mulaText;
+
+	public GUIText masa;
+
+	public GameObject player;
+
+	public Transform tr;
+
+	public AudioClip sound;
+
+	public time1()
+	{
+	}
+
+	/// <summary>
+	/// Same countdown as time, with no enemy to enable.
+	/// </summary>
+	public virtual IEnumerator Start()
+	{
+		tr.audio.clip = sound;
+		PlayerPrefs.SetString("stop", " ");
+		mulaText.text = "    3";
+		yield return new WaitForSeconds(1);
+		mulaText.text = "    2";
+		yield return new WaitForSeconds(1);
+		mulaText.text = "    1";
+		yield return new WaitForSeconds(1);
+		mulaText.text = "START";
+		tr.transform.audio.Play((ulong)sound.length);
+		mula = true;
+		this.player = GameObject.FindGameObjectWithTag("Player");
+		((control)this.player.GetComponent(typeof(control))).enabled = true;
+		((shoot)this.player.GetComponentInChildren(typeof(shoot))).enabled = true;
+		yield return new WaitForSeconds(1);
+		mulaText.enabled = false;
+	}
+
+	public virtual void Update()
+	{
+		if (PlayerPrefs.GetString("stop") == "stop")
+		{
+			mula = false;
+			((control)this.player.GetComponent(typeof(control))).enabled = false;
+		}
+		if (PlayerPrefs.GetInt("masa") == 1)
+		{
+			Time.timeScale = 0;
+		}
+		else
+		{
+			Time.timeScale = 1;
+			if (mula == true)
+			{
+				// Counts one per unpaused frame after the start.
+				time += 1;
+				fv = (int)time;
+			}
+		}
+		// Shown as fv/60 and fv%60, e.g. 190 gives "3 : 10".
+		masa.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition((fv / 60).ToString(), " : "), (fv % 60).ToString());
+		// Integer division happens before the float store, so "time" holds whole minutes only,
+		// e.g. 119 stores 1.
+		PlayerPrefs.SetFloat("time", fv / 60);
+		// Keeps the largest stored "time" as "topTime"; runs every frame, even while paused.
+		if (PlayerPrefs.GetFloat("topTime") < PlayerPrefs.GetFloat("time"))
+		{
+			PlayerPrefs.SetFloat("topTime", PlayerPrefs.GetFloat("time"));
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,47 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+[Serializable]
+public class warna : MonoBehaviour
+{
+	public int i;
+
+	public warna()
+	{
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		// A new fading coroutine starts every frame, so many copies write the alpha at once.
+		StartCoroutine_Auto(ayam());
+	}
+
+	public virtual IEnumerator ayam()
+	{
+		// Alpha falls from 0.8 to 0.2 and back, one step per 0.05 s, 0.35 s a pulse.
+		float[] alphas = new float[] { 0.8f, 0.6f, 0.4f, 0.2f, 0.4f, 0.6f, 0.8f };
+		i = 0;
+		// 99 pulses, about 35 seconds per coroutine.
+		while (i < 99)
+		{
+			for (int step = 0; step < alphas.Length; step++)
+			{
+				Color color = guiTexture.color;
+				color.a = alphas[step];
+				guiTexture.color = color;
+				yield return new WaitForSeconds(0.05f);
+			}
+			i++;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
