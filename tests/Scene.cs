@@ -1,0 +1,47 @@
+using UnityEngine;
+using Xunit;
+
+// The engine stand-in holds one scene in static state.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Builds scene objects as the editor would hold them and plays the player's part.
+/// </summary>
+static class Scene
+{
+    public static readonly AudioClip Clip = new AudioClip();
+
+    public static void New() => Engine.Reset("nama", "menu", "levelselect", "change", "help", "fight", "fight 1", "last");
+
+    /// <summary>
+    /// A script on an object of its own that has an AudioSource.
+    /// </summary>
+    public static T Add<T>(string name = "o") where T : Component, new()
+    {
+        var go = new GameObject(name);
+        go.AddComponent<AudioSource>();
+        return go.AddComponent<T>();
+    }
+
+    /// <summary>
+    /// A 20-pixel button at x (a share of the screen width) on the bottom edge.
+    /// </summary>
+    public static GUITexture Button(float x)
+    {
+        var b = Add<GUITexture>("b" + x);
+        b.transform.position = new Vector3(x, 0, 0);
+        b.pixelInset = new Rect(0, 0, 20, 20);
+        return b;
+    }
+
+    public static void Tap(GUITexture b, TouchPhase phase = TouchPhase.Began)
+    {
+        Input.touches.Add(new Touch { phase = phase, position = new Vector2(b.transform.position.x * Screen.width + 5, 5) });
+        Engine.Frame();
+    }
+
+    public static void Run(float seconds)
+    {
+        for (int f = 0; f < seconds * 50; f++) Engine.Frame();
+    }
+}
