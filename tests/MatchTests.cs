@@ -28,8 +28,8 @@ public class MatchTests
         Scene.New();
         var s = Scene.Add<shoot1>();
         s.bullet = Scene.Add<Rigidbody>("marble");
-        Scene.Run(0.1f);
-        Assert.Equal(5, PlayerPrefs.GetInt("hitAI"));
+        Scene.Run(0.25f);
+        Assert.Equal(8, PlayerPrefs.GetInt("hitAI"));
         Assert.Equal(0, PlayerPrefs.GetInt("hit"));
     }
 }

@@ -20,7 +20,6 @@ public class MenuTests
         Assert.Null(Application.loadedLevelName);
 
         Application.LoadLevel("nama");
-        Engine.Frame();
         Scene.Add<nama>();
         Engine.Frame();
         Assert.Equal("menu", Application.loadedLevelName);

@@ -11,7 +11,7 @@ static class Scene
 {
     public static readonly AudioClip Clip = new AudioClip();
 
-    public static void New() => Engine.Reset("nama", "menu", "levelselect", "change", "help", "fight", "fight 1", "last");
+    public static void New() => Engine.Reset("nama", "menu", "levelselect", "change", "help", "fight", "fight 1", "fight 2", "fight 3", "fight 4", "last");
 
     /// <summary>
     /// A script on an object of its own that has an AudioSource.
@@ -42,6 +42,17 @@ static class Scene
 
     public static void Run(float seconds)
     {
-        for (int f = 0; f < seconds * 50; f++) Engine.Frame();
+        for (int f = 0; f < seconds * 32; f++) Engine.Frame();
+    }
+
+    /// <summary>
+    /// Nothing loads for about the given seconds, then the level does (null: none).
+    /// </summary>
+    public static void Loads(string level, float after)
+    {
+        Run(after - 0.1f);
+        Assert.Null(Application.loadedLevelName);
+        Run(0.2f);
+        Assert.Equal(level, Application.loadedLevelName);
     }
 }

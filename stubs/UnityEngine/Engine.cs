@@ -53,10 +53,11 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// One frame of dt unscaled seconds: Awake for what the host added, Start, Update,
-        /// coroutines, OnGUI, then this frame's input is dropped and destroys and loads applied.
+        /// One frame of dt unscaled seconds (a 32nd by default, which adds up exactly): Awake for
+        /// what the host added, Start, Update, coroutines, OnGUI, then this frame's input is
+        /// dropped and destroys and loads applied.
         /// </summary>
-        public static void Frame(float dt = 0.02f)
+        public static void Frame(float dt = 1f / 32)
         {
             inFrame = true;
             foreach (var c in Live<Component>()) if (!c.awoken) Wake(c);
@@ -119,7 +120,7 @@ namespace UnityEngine
             if (!b.routines.Contains(r)) b.routines.Add(r);
         }
 
-        static void Flush()
+        internal static void Flush()
         {
             foreach (var d in destroys.Where(d => d.at <= Time.time).ToList())
             {

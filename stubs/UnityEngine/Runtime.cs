@@ -62,10 +62,15 @@ namespace UnityEngine
         public static bool quitCalled;
 
         /// <summary>
-        /// At the end of the frame every object not kept is removed and the level becomes the
-        /// loaded one; its objects are the host's to build.
+        /// At the end of the frame (at once when the host calls it between frames) every object
+        /// not kept is removed and the level becomes the loaded one; its objects are the host's
+        /// to build.
         /// </summary>
-        public static void LoadLevel(string name) => Engine.pendingLevel = name;
+        public static void LoadLevel(string name)
+        {
+            Engine.pendingLevel = name;
+            if (!Engine.inFrame) Engine.Flush();
+        }
 
         public static void Quit() => quitCalled = true;
     }
