@@ -40,6 +40,8 @@ public class next : MonoBehaviour {
 					PlayerPrefs.SetString("Bdaman", "blue");
 					PlayerPrefs.SetInt("level", 1);
 					PlayerPrefs.SetString("firstTimeLogin", "no");
+					PlayerPrefs.SetFloat("speedB", 0.5f);
+					PlayerPrefs.SetFloat("shotSpeed", 20f);
 					this.backk = true;
 					yield return new WaitForSeconds((float)1);
 					Application.LoadLevel("menu");

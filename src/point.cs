@@ -13,7 +13,7 @@ public class point : MonoBehaviour {
 		// opponent.
 		this.et.text = RuntimeServices.op_Addition("POINT : ", (object)PlayerPrefs.GetInt("totalScore"));
 		PlayerPrefs.SetInt("gameScore", 0);
-		PlayerPrefs.SetInt("scoreAI", 0);
+		PlayerPrefs.SetInt("AIscore", 0);
 	}
 
 	public virtual void Update() {
