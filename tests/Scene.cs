@@ -34,6 +34,13 @@ static class Scene
         return b;
     }
 
+    public static Transform At(float x)
+    {
+        var t = new GameObject("t" + x).transform;
+        t.position = new Vector3(x, 0, 0);
+        return t;
+    }
+
     public static void Tap(GUITexture b, TouchPhase phase = TouchPhase.Began)
     {
         Input.touches.Add(new Touch { phase = phase, position = new Vector2(b.transform.position.x * Screen.width + 5, 5) });
