@@ -14,14 +14,16 @@ static class Scene
     public static void New() => Engine.Reset("nama", "menu", "levelselect", "change", "help", "fight", "fight 1", "fight 2", "fight 3", "fight 4", "last");
 
     /// <summary>
-    /// A script on an object of its own that has an AudioSource.
+    /// An object with an AudioSource, as every scripted object here has.
     /// </summary>
-    public static T Add<T>(string name = "o") where T : Component, new()
+    public static GameObject Obj(string name)
     {
         var go = new GameObject(name);
         go.AddComponent<AudioSource>();
-        return go.AddComponent<T>();
+        return go;
     }
+
+    public static T Add<T>(string name = "o") where T : Component, new() => Obj(name).AddComponent<T>();
 
     /// <summary>
     /// A 20-pixel button at x (a share of the screen width) on the bottom edge.
