@@ -174,11 +174,7 @@ namespace UnityEngine
         public Vector3 TransformDirection(Vector3 direction) => rotation * direction;
     }
 
-    public class GUIElement : Behaviour
-    {
-    }
-
-    public class GUITexture : GUIElement
+    public class GUITexture : Behaviour
     {
         public Rect pixelInset;
         public Color color;
@@ -195,7 +191,7 @@ namespace UnityEngine
         }
     }
 
-    public class GUIText : GUIElement
+    public class GUIText : Behaviour
     {
         public string text = "";
         public int fontSize;
@@ -231,7 +227,7 @@ namespace UnityEngine
         /// </summary>
         public List<AudioClip> played = new List<AudioClip>();
 
-        public void Play(ulong delay = 0) => played.Add(clip);
+        public void Play(ulong delay) => played.Add(clip);
     }
 
     public class Collision
