@@ -27,7 +27,7 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Empties the scene, PlayerPrefs, input and clocks; levels is the build list that gives
+        /// Empties the scene, PlayerPrefs, input and clocks; buildLevels is the build list that gives
         /// Application.loadedLevel its index.
         /// </summary>
         public static void Reset(params string[] buildLevels)
