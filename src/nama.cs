@@ -9,12 +9,15 @@ public class nama : MonoBehaviour {
 	public nama() => this.en = "ENTER YOUR NAME";
 
 	/// <summary>
-	/// Sets the player colour to blue on every launch. A name that is already stored skips this
-	/// entry screen.
+	/// Sets the player colour to blue on every launch. A name that is already stored fills the
+	/// field and skips this entry screen.
 	/// </summary>
 	public virtual void Awake() {
 		PlayerPrefs.SetString("Bdaman", "blue");
-		if (PlayerPrefs.GetString("nama") != string.Empty) Application.LoadLevel("menu");
+		if (PlayerPrefs.GetString("nama") != string.Empty) {
+			this.en = PlayerPrefs.GetString("nama");
+			Application.LoadLevel("menu");
+		}
 	}
 
 	/// <summary>

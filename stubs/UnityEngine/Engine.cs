@@ -61,7 +61,6 @@ namespace UnityEngine
         {
             inFrame = true;
             foreach (var c in Live<Component>()) if (!c.awoken) Wake(c);
-            Flush();
             frameCount++;
             Time.deltaTime = dt * Time.timeScale;
             Time.time += Time.deltaTime;
