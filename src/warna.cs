@@ -14,11 +14,6 @@ public class warna : MonoBehaviour
 
 	public virtual void Start()
 	{
-	}
-
-	public virtual void Update()
-	{
-		// A new fading coroutine starts every frame, so many copies write the alpha at once.
 		StartCoroutine_Auto(ayam());
 	}
 
@@ -27,7 +22,7 @@ public class warna : MonoBehaviour
 		// Alpha falls from 0.8 to 0.2 and back, one step per 0.05 s, 0.35 s a pulse.
 		float[] alphas = new float[] { 0.8f, 0.6f, 0.4f, 0.2f, 0.4f, 0.6f, 0.8f };
 		i = 0;
-		// 99 pulses, about 35 seconds per coroutine.
+		// 99 pulses, about 35 seconds.
 		while (i < 99)
 		{
 			for (int step = 0; step < alphas.Length; step++)

@@ -98,10 +98,8 @@ public class ScreenTests
     {
         Scene.New();
         var t = Scene.Add<GUITexture>();
-        var w = t.gameObject.AddComponent<warna>();
-        Engine.Frame(0.05f);
-        w.enabled = false;
-        foreach (var a in new[] { 0.6f, 0.4f, 0.2f, 0.4f, 0.6f, 0.8f, 0.8f, 0.6f })
+        t.gameObject.AddComponent<warna>();
+        foreach (var a in new[] { 0.8f, 0.6f, 0.4f, 0.2f, 0.4f, 0.6f, 0.8f, 0.8f, 0.6f })
         {
             Engine.Frame(0.05f);
             Assert.Equal(a, t.color.a);
