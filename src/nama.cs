@@ -21,12 +21,12 @@ public class nama : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The text entered so far is saved on every GUI pass. The first pass stores the placeholder,
-	/// so the next launch sees a non-empty name and skips this screen.
+	/// The text entered so far is saved on every GUI pass, but not the placeholder, so a launch
+	/// with no name typed shows this screen again.
 	/// </summary>
 	public virtual void OnGUI() {
 		GUILayout.Label("ENTER YOUR NAME", this.style, new GUILayoutOption[]{});
 		this.en = GUILayout.TextField(this.en, this.style, new GUILayoutOption[]{});
-		PlayerPrefs.SetString("nama", this.en);
+		if (this.en != "ENTER YOUR NAME") PlayerPrefs.SetString("nama", this.en);
 	}
 }

@@ -3,7 +3,7 @@ using UnityEngine;
 
 /// <summary>
 /// Player power shot. The button appears only when "hit" is at least 9000. Each shot costs 300
-/// hits, and firing stops once "hit" drops below 10.
+/// hits, and firing stops once "hit" drops below 300.
 /// </summary>
 [Serializable]
 public class powerShot : MonoBehaviour {
@@ -23,8 +23,8 @@ public class powerShot : MonoBehaviour {
 		// The z key fires a shot without the on-screen button.
 		if (Input.GetKeyDown("z")) this.pS = true;
 		if (PlayerPrefs.GetInt("hit") >= 9000) this.ShowGUI = true; else this.ShowGUI = false;
-		if (PlayerPrefs.GetInt("hit") < 10) this.pS = false;
-		// pS stays true between frames, so a shot fires every frame until "hit" falls below 10.
+		if (PlayerPrefs.GetInt("hit") < 300) this.pS = false;
+		// pS stays true between frames, so a shot fires every frame until "hit" falls below 300.
 		// From 9000 that is about 30 shots.
 		if (this.pS == a) {
 			this.bd.audio.Play((ulong)this.sound.length);

@@ -8,19 +8,19 @@ public class scorePlayer : UnityEngine.MonoBehaviour
     public int total;
 
     /// <summary>
-    /// gameScore and totalScore are rewritten on every collision; only "red"-tagged hits raise the
-    /// match score.
+    /// gameScore is rewritten on every collision; only "red"-tagged hits raise the match score, and
+    /// each adds one to totalScore.
     /// </summary>
     public virtual void OnCollisionEnter(UnityEngine.Collision hit)
     {
         if (hit.gameObject.tag == "red")
         {
             this.score += 1;
+            this.total = (UnityEngine.PlayerPrefs.GetInt("totalScore") + 1);
+            UnityEngine.PlayerPrefs.SetInt("totalScore", this.total);
         }
 
         UnityEngine.PlayerPrefs.SetInt("gameScore", this.score);
-        this.total = (UnityEngine.PlayerPrefs.GetInt("totalScore") + this.score);
-        UnityEngine.PlayerPrefs.SetInt("totalScore", this.total);
     }
 
     public virtual void Main()

@@ -74,8 +74,8 @@ public class time : MonoBehaviour
 			Time.timeScale = 1;
 			if (mula == true)
 			{
-				// fs counts frames, not seconds, so the shown time runs at frame rate.
-				fs += 1;
+				// fs counts the seconds played.
+				fs += Time.deltaTime;
 				time1 = (int)fs;
 			}
 		}

@@ -65,16 +65,15 @@ public class time1 : MonoBehaviour
 			Time.timeScale = 1;
 			if (mula == true)
 			{
-				// Counts one per unpaused frame after the start.
-				time += 1;
+				// Counts the unpaused seconds after the start.
+				time += Time.deltaTime;
 				fv = (int)time;
 			}
 		}
 		// Shown as fv/60 and fv%60, e.g. 190 gives "3 : 10".
 		masa.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition((fv / 60).ToString(), " : "), (fv % 60).ToString());
-		// Integer division happens before the float store, so "time" holds whole minutes only,
-		// e.g. 119 stores 1.
-		PlayerPrefs.SetFloat("time", fv / 60);
+		// "time" holds minutes, e.g. 90 stores 1.5.
+		PlayerPrefs.SetFloat("time", fv / 60f);
 		// Keeps the largest stored "time" as "topTime"; runs every frame, even while paused.
 		if (PlayerPrefs.GetFloat("topTime") < PlayerPrefs.GetFloat("time"))
 		{

@@ -96,8 +96,8 @@ public class MatchTests
         }
         Assert.Equal("START", t.mulaText.text);
         Assert.True(c.enabled && s.enabled && ai.enabled);
-        Scene.Run(2);
-        Assert.Equal("1 : " + (t.time1 - 60), t.masa.text);
+        Scene.Run(62);
+        Assert.Equal("1 : 2", t.masa.text);
     }
 
     [Fact]
@@ -131,13 +131,13 @@ public class MatchTests
         Scene.Run(3.1f);
         Assert.Equal("START", t.mulaText.text);
         Assert.True(c.enabled && s.enabled);
-        Scene.Run(2);
-        Assert.Equal("1 : " + (t.fv - 60), t.masa.text);
-        Assert.Equal(1, PlayerPrefs.GetFloat("topTime"));
+        Scene.Run(90);
+        Assert.Equal("1 : 30", t.masa.text);
+        Assert.Equal(1.5f, PlayerPrefs.GetFloat("topTime"));
         PlayerPrefs.SetFloat("topTime", 5);
         Engine.Frame();
         Assert.Equal(5, PlayerPrefs.GetFloat("topTime"));
-        Assert.Equal(1, PlayerPrefs.GetFloat("time"));
+        Assert.Equal(1.5f, PlayerPrefs.GetFloat("time"));
     }
 
     [Fact]
@@ -156,7 +156,7 @@ public class MatchTests
     }
 
     [Fact]
-    public void ThePowerShotShowsFrom9000AndFiresUntilHitIsBelow10()
+    public void ThePowerShotShowsFrom9000AndFiresUntilHitIsBelow300()
     {
         Scene.New();
         PlayerPrefs.SetInt("hit", 8999);
@@ -231,7 +231,7 @@ public class MatchTests
         var points = Scene.Add<TextMesh>();
         points.gameObject.AddComponent<point>().et = points;
         Engine.Frame();
-        Assert.Equal("POINT : 16", points.text);
+        Assert.Equal("POINT : 13", points.text);
         Assert.Equal(0, PlayerPrefs.GetInt("gameScore") + PlayerPrefs.GetInt("AIscore"));
     }
 

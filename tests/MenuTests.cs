@@ -10,7 +10,7 @@ public class MenuTests
         Scene.Add<nama>();
         Engine.Frame();
         Assert.Equal("blue", PlayerPrefs.GetString("Bdaman"));
-        Assert.Equal("ENTER YOUR NAME", PlayerPrefs.GetString("nama"));
+        Assert.Equal("", PlayerPrefs.GetString("nama"));
         Input.inputString = new string('\b', 15) + "ALI";
         Engine.Frame();
         var shown = Scene.Add<GUIText>("p");
