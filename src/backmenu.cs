@@ -23,17 +23,13 @@ public class backmenu : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator shot()
     {
-        System.Boolean check;
-        check = true;
-        if (this.target.guiTexture.enabled == check &&
+        if (this.target.guiTexture.enabled &&
             UnityEngine.Input.touchCount > 0)
         {
-            int i;
-            i = 0;
+            int i = 0;
             while (i < UnityEngine.Input.touchCount)
             {
-                UnityEngine.Touch touch;
-                touch = UnityEngine.Input.GetTouch(i);
+                UnityEngine.Touch touch = UnityEngine.Input.GetTouch(i);
                 if (touch.phase == UnityEngine.TouchPhase.Began && this.target.guiTexture.HitTest(touch.position))
                 {
                     yield return new UnityEngine.WaitForSeconds(((System.Single)(4)));

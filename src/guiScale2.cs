@@ -6,12 +6,11 @@ public class guiScale2 : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
-        float width = (UnityEngine.Screen.width * 0.1f);
-        float height;
+        float width = UnityEngine.Screen.width * 0.1f;
         UnityEngine.Rect pixelInset = transform.guiTexture.pixelInset;
         pixelInset.width = width;
         transform.guiTexture.pixelInset = pixelInset;
-        height = (UnityEngine.Screen.height * 0.3f);
+        float height = UnityEngine.Screen.height * 0.3f;
         pixelInset = transform.guiTexture.pixelInset;
         pixelInset.height = height;
         transform.guiTexture.pixelInset = pixelInset;

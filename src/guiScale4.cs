@@ -6,12 +6,11 @@ public class guiScale4 : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
-        float width = (UnityEngine.Screen.width * 0.12f);
-        float height;
+        float width = UnityEngine.Screen.width * 0.12f;
         UnityEngine.Rect pixelInset = transform.guiTexture.pixelInset;
         pixelInset.width = width;
         transform.guiTexture.pixelInset = pixelInset;
-        height = (UnityEngine.Screen.height * 0.2f);
+        float height = UnityEngine.Screen.height * 0.2f;
         pixelInset = transform.guiTexture.pixelInset;
         pixelInset.height = height;
         transform.guiTexture.pixelInset = pixelInset;

@@ -9,12 +9,11 @@ public class guiScale5 : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
-        int width = (UnityEngine.Screen.width * 2);
-        int height;
+        int width = UnityEngine.Screen.width * 2;
         UnityEngine.Rect pixelInset = transform.guiTexture.pixelInset;
         pixelInset.width = width;
         transform.guiTexture.pixelInset = pixelInset;
-        height = (UnityEngine.Screen.height * 2);
+        int height = UnityEngine.Screen.height * 2;
         pixelInset = transform.guiTexture.pixelInset;
         pixelInset.height = height;
         transform.guiTexture.pixelInset = pixelInset;

@@ -11,13 +11,12 @@ public class guiScaleNew : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        float width = (UnityEngine.Screen.width * this.lebar);
-        float height;
+        float width = UnityEngine.Screen.width * this.lebar;
         // Rect is a value type, so the copy must be assigned back.
         UnityEngine.Rect pixelInset = transform.guiTexture.pixelInset;
         pixelInset.width = width;
         transform.guiTexture.pixelInset = pixelInset;
-        height = (UnityEngine.Screen.height * this.tinggi);
+        float height = UnityEngine.Screen.height * this.tinggi;
         pixelInset = transform.guiTexture.pixelInset;
         pixelInset.height = height;
         transform.guiTexture.pixelInset = pixelInset;

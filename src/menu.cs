@@ -48,8 +48,7 @@ public class menu : MonoBehaviour {
 	/// takes about two seconds before the scene changes.
 	/// </summary>
 	public virtual IEnumerator anim() {
-		bool a = true;
-		if (this.fib == a) {
+		if (this.fib) {
 			this.fit.Translate(Vector3.left * Time.deltaTime);
 			yield return new WaitForSeconds(0.5f);
 			this.cht.Translate(Vector3.left * Time.deltaTime);
@@ -63,7 +62,7 @@ public class menu : MonoBehaviour {
 
 		// Nothing in this file sets chb or exb back to false, so the first tapped action wins for
 		// the life of the scene.
-		if (this.chb == a) {
+		if (this.chb) {
 			this.cht.Translate(Vector3.left * Time.deltaTime);
 			yield return new WaitForSeconds(0.5f);
 			this.ext.Translate(Vector3.left * Time.deltaTime);
@@ -75,7 +74,7 @@ public class menu : MonoBehaviour {
 			Application.LoadLevel("change");
 		}
 
-		if (this.exb == a) {
+		if (this.exb) {
 			this.ext.Translate(Vector3.left * Time.deltaTime);
 			yield return new WaitForSeconds(0.5f);
 			this.fit.Translate(Vector3.left * Time.deltaTime);
@@ -91,11 +90,9 @@ public class menu : MonoBehaviour {
 	}
 
 	public virtual IEnumerator fight() {
-		bool a = true;
-		if (this.ShowGUI == a) this.fi.guiTexture.enabled = true; else this.fi.guiTexture.enabled = false;
-		if (this.ShowGUI == a && Input.touchCount > 0) {
-			int l = default(int);
-			for (l = 0; l < Input.touchCount; l++) {
+		if (this.ShowGUI) this.fi.guiTexture.enabled = true; else this.fi.guiTexture.enabled = false;
+		if (this.ShowGUI && Input.touchCount > 0) {
+			for (int l = 0; l < Input.touchCount; l++) {
 				var touch = Input.GetTouch(l);
 				// Only a touch that began this frame counts, so holding a finger on the button
 				// fires only once.
@@ -109,11 +106,9 @@ public class menu : MonoBehaviour {
 	}
 
 	public virtual IEnumerator change() {
-		bool a = true;
-		if (this.ShowGUI == a) this.ch.guiTexture.enabled = true; else this.ch.guiTexture.enabled = false;
-		if (this.ShowGUI == a && Input.touchCount > 0) {
-			int l = default(int);
-			for (l = 0; l < Input.touchCount; l++) {
+		if (this.ShowGUI) this.ch.guiTexture.enabled = true; else this.ch.guiTexture.enabled = false;
+		if (this.ShowGUI && Input.touchCount > 0) {
+			for (int l = 0; l < Input.touchCount; l++) {
 				var touch = Input.GetTouch(l);
 				if (touch.phase == TouchPhase.Began && this.ch.guiTexture.HitTest(touch.position)) {
 					this.transform.audio.Play((ulong)this.audi.length);
@@ -125,11 +120,9 @@ public class menu : MonoBehaviour {
 	}
 
 	public virtual IEnumerator exit() {
-		bool a = true;
-		if (this.ShowGUI == a) this.ex.guiTexture.enabled = true; else this.ex.guiTexture.enabled = false;
-		if (this.ShowGUI == a && Input.touchCount > 0) {
-			int l = default(int);
-			for (l = 0; l < Input.touchCount; l++) {
+		if (this.ShowGUI) this.ex.guiTexture.enabled = true; else this.ex.guiTexture.enabled = false;
+		if (this.ShowGUI && Input.touchCount > 0) {
+			for (int l = 0; l < Input.touchCount; l++) {
 				var touch = Input.GetTouch(l);
 				if (touch.phase == TouchPhase.Began && this.ex.guiTexture.HitTest(touch.position)) {
 					this.transform.audio.Play((ulong)this.audi.length);

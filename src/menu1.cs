@@ -73,8 +73,7 @@ public class menu1 : MonoBehaviour {
 	/// in the opposite order and loads the fight scene.
 	/// </summary>
 	public virtual IEnumerator anim() {
-		bool a = true;
-		if (this.bckb == a) {
+		if (this.bckb) {
 			this.bckt.Translate(Vector3.left * Time.deltaTime);
 			yield return new WaitForSeconds(0.5f);
 			this.fgt.Translate(Vector3.right * Time.deltaTime);
@@ -82,7 +81,7 @@ public class menu1 : MonoBehaviour {
 			Application.LoadLevel("menu");
 		}
 
-		if (this.fgh == a) {
+		if (this.fgh) {
 			this.fgt.Translate(Vector3.right * Time.deltaTime);
 			yield return new WaitForSeconds(0.5f);
 			this.bckt.Translate(Vector3.left * Time.deltaTime);
@@ -92,11 +91,9 @@ public class menu1 : MonoBehaviour {
 	}
 
 	public virtual IEnumerator back() {
-		bool a = true;
-		if (this.ShowGUI == a) this.bck.guiTexture.enabled = true; else this.bck.guiTexture.enabled = false;
-		if (this.ShowGUI == a && Input.touchCount > 0) {
-			int l = default(int);
-			for (l = 0; l < Input.touchCount; l++) {
+		if (this.ShowGUI) this.bck.guiTexture.enabled = true; else this.bck.guiTexture.enabled = false;
+		if (this.ShowGUI && Input.touchCount > 0) {
+			for (int l = 0; l < Input.touchCount; l++) {
 				var touch = Input.GetTouch(l);
 				if (touch.phase == TouchPhase.Began && this.bck.guiTexture.HitTest(touch.position)) {
 					this.transform.audio.Play((ulong)this.audi.length);
@@ -112,11 +109,9 @@ public class menu1 : MonoBehaviour {
 	/// open. A locked pick moves i to the highest unlocked level.
 	/// </summary>
 	public virtual IEnumerator fight() {
-		bool a = true;
-		if (this.ShowGUI == a) this.fg.guiTexture.enabled = true; else this.fg.guiTexture.enabled = false;
-		if (this.ShowGUI == a && Input.touchCount > 0) {
-			int l = default(int);
-			for (l = 0; l < Input.touchCount; l++) {
+		if (this.ShowGUI) this.fg.guiTexture.enabled = true; else this.fg.guiTexture.enabled = false;
+		if (this.ShowGUI && Input.touchCount > 0) {
+			for (int l = 0; l < Input.touchCount; l++) {
 				var touch = Input.GetTouch(l);
 				if (touch.phase == TouchPhase.Began && this.fg.guiTexture.HitTest(touch.position)) {
 					this.transform.audio.Play((ulong)this.audi.length);
@@ -178,9 +173,8 @@ public class menu1 : MonoBehaviour {
 	/// Moves one stage left on a tap but never below 1.
 	/// </summary>
 	public virtual void lft() {
-		bool m = true;
-		if (this.ShowGUI == m) this.L.guiTexture.enabled = true; else this.L.guiTexture.enabled = false;
-		if (this.ShowGUI == m && Input.touchCount > 0) {
+		if (this.ShowGUI) this.L.guiTexture.enabled = true; else this.L.guiTexture.enabled = false;
+		if (this.ShowGUI && Input.touchCount > 0) {
 			for (int a = 0; a < Input.touchCount; a++) {
 				var k = Input.GetTouch(a);
 				if (k.phase == TouchPhase.Began && this.L.guiTexture.HitTest(k.position)) {
@@ -196,9 +190,8 @@ public class menu1 : MonoBehaviour {
 	/// only fight checks the lock.
 	/// </summary>
 	public virtual void rght() {
-		bool m = true;
-		if (this.ShowGUI == m) this.R.guiTexture.enabled = true; else this.R.guiTexture.enabled = false;
-		if (this.ShowGUI == m && Input.touchCount > 0) {
+		if (this.ShowGUI) this.R.guiTexture.enabled = true; else this.R.guiTexture.enabled = false;
+		if (this.ShowGUI && Input.touchCount > 0) {
 			for (int a = 0; a < Input.touchCount; a++) {
 				var k = Input.GetTouch(a);
 				if (k.phase == TouchPhase.Began && this.R.guiTexture.HitTest(k.position)) {

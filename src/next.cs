@@ -18,9 +18,8 @@ public class next : MonoBehaviour {
 	}
 
 	public virtual void Update() {
-		bool a = true;
 		// Once backk is set, the button keeps moving right every frame until the scene changes.
-		if (this.backk == a) this.nextt.Translate(Vector3.right * Time.deltaTime);
+		if (this.backk) this.nextt.Translate(Vector3.right * Time.deltaTime);
 		this.StartCoroutine(this.click());
 	}
 
@@ -29,11 +28,9 @@ public class next : MonoBehaviour {
 	/// starts the slide, and loads the menu one second later.
 	/// </summary>
 	public virtual IEnumerator click() {
-		bool a = true;
-		if (this.ShowGUI == a) this.eo.guiTexture.enabled = true; else this.eo.guiTexture.enabled = false;
-		if (this.ShowGUI == a && Input.touchCount > 0) {
-			int l = default(int);
-			for (l = 0; l < Input.touchCount; l++) {
+		if (this.ShowGUI) this.eo.guiTexture.enabled = true; else this.eo.guiTexture.enabled = false;
+		if (this.ShowGUI && Input.touchCount > 0) {
+			for (int l = 0; l < Input.touchCount; l++) {
 				var touch = Input.GetTouch(l);
 				if (touch.phase == TouchPhase.Began && this.eo.guiTexture.HitTest(touch.position)) {
 					this.transform.audio.Play((ulong)this.audi.length);

@@ -19,14 +19,13 @@ public class powerShot : MonoBehaviour {
 	public virtual void Start() => this.bd.audio.clip = this.sound;
 
 	public virtual void Update() {
-		bool a = true;
 		// The z key fires a shot without the on-screen button.
 		if (Input.GetKeyDown("z")) this.pS = true;
 		if (PlayerPrefs.GetInt("hit") >= 9000) this.ShowGUI = true; else this.ShowGUI = false;
 		if (PlayerPrefs.GetInt("hit") < 300) this.pS = false;
 		// pS stays true between frames, so a shot fires every frame until "hit" falls below 300.
 		// From 9000 that is about 30 shots.
-		if (this.pS == a) {
+		if (this.pS) {
 			this.bd.audio.Play((ulong)this.sound.length);
 			this.hot();
 		}
@@ -35,8 +34,7 @@ public class powerShot : MonoBehaviour {
 	}
 
 	public virtual void hot() {
-		Rigidbody cc = null;
-		cc = (Rigidbody)Instantiate(this.bullet, this.transform.position, this.transform.rotation);
+		Rigidbody cc = (Rigidbody)Instantiate(this.bullet, this.transform.position, this.transform.rotation);
 		// The speed comes from the saved "shotSpeed" value and points along the shooter's forward
 		// axis.
 		cc.velocity = this.transform.TransformDirection(new Vector3((float)0, (float)0, PlayerPrefs.GetFloat("shotSpeed")));
@@ -46,9 +44,8 @@ public class powerShot : MonoBehaviour {
 	}
 
 	public virtual void shot() {
-		bool k = true;
-		if (this.ShowGUI == k) this.target.guiTexture.enabled = true; else this.target.guiTexture.enabled = false;
-		if (this.ShowGUI == k && Input.touchCount > 0) {
+		if (this.ShowGUI) this.target.guiTexture.enabled = true; else this.target.guiTexture.enabled = false;
+		if (this.ShowGUI && Input.touchCount > 0) {
 			for (int a = 0; a < Input.touchCount; a++) {
 				var i = Input.GetTouch(a);
 				if (i.phase == TouchPhase.Began && this.target.guiTexture.HitTest(i.position)) this.pS = true;

@@ -18,19 +18,17 @@ public class powerShotAI : MonoBehaviour {
 	public virtual void Start() => this.bd.audio.clip = this.sound;
 
 	public virtual void Update() {
-		bool a = true;
 		this.i = PlayerPrefs.GetInt("hitAI");
 		if (PlayerPrefs.GetInt("hitAI") >= 9000) this.pS = true;
 		if (PlayerPrefs.GetInt("hitAI") < 300) this.pS = false;
-		if (this.pS == a) {
+		if (this.pS) {
 			this.bd.audio.Play((ulong)this.sound.length);
 			this.hot();
 		}
 	}
 
 	public virtual void hot() {
-		Rigidbody cc = null;
-		cc = (Rigidbody)Instantiate(this.bullet, this.transform.position, this.transform.rotation);
+		Rigidbody cc = (Rigidbody)Instantiate(this.bullet, this.transform.position, this.transform.rotation);
 		// While the game is paused the shot is spawned but gets no velocity, and firing it keeps
 		// time frozen. Otherwise it puts time back to normal speed.
 		if (PlayerPrefs.GetInt("masa") == 1) Time.timeScale = (float)0; else {

@@ -24,8 +24,7 @@ public class shoot : MonoBehaviour {
 	/// removes it 2.5 s later and counts it under key.
 	/// </summary>
 	public virtual void hot(string key) {
-		Rigidbody cc = null;
-		cc = (Rigidbody)Instantiate(this.bullet, this.transform.position, this.transform.rotation);
+		Rigidbody cc = (Rigidbody)Instantiate(this.bullet, this.transform.position, this.transform.rotation);
 		cc.velocity = this.transform.TransformDirection(new Vector3((float)0, (float)0, PlayerPrefs.GetFloat("shotSpeed")));
 		Destroy(cc.gameObject, 2.5f);
 		PlayerPrefs.SetInt(key, PlayerPrefs.GetInt(key) + 1);

@@ -36,14 +36,13 @@ public class z : MonoBehaviour {
 	/// flags can be set at once, and then the back branch runs first.
 	/// </summary>
 	public virtual IEnumerator anim() {
-		bool a = true;
-		if (this.bckb == a) {
+		if (this.bckb) {
 			this.bckt.Translate(Vector3.left * Time.deltaTime);
 			yield return new WaitForSeconds(0.5f);
 			Application.LoadLevel("menu");
 		}
 
-		if (this.hlpb == a) {
+		if (this.hlpb) {
 			this.hlpt.Translate(Vector3.right * Time.deltaTime);
 			yield return new WaitForSeconds(0.5f);
 			Application.LoadLevel("help");
@@ -51,12 +50,10 @@ public class z : MonoBehaviour {
 	}
 
 	public virtual IEnumerator help() {
-		bool a = true;
 		// ShowGUI controls whether the button is visible as well as whether touches are checked.
-		if (this.ShowGUI == a) this.hlp.guiTexture.enabled = true; else this.hlp.guiTexture.enabled = false;
-		if (this.ShowGUI == a && Input.touchCount > 0) {
-			int l = default(int);
-			for (l = 0; l < Input.touchCount; l++) {
+		if (this.ShowGUI) this.hlp.guiTexture.enabled = true; else this.hlp.guiTexture.enabled = false;
+		if (this.ShowGUI && Input.touchCount > 0) {
+			for (int l = 0; l < Input.touchCount; l++) {
 				var touch = Input.GetTouch(l);
 				if (touch.phase == TouchPhase.Began && this.hlp.guiTexture.HitTest(touch.position)) {
 					// The clip length in seconds is passed as a ulong delay, so a 1.5 s clip
@@ -70,11 +67,9 @@ public class z : MonoBehaviour {
 	}
 
 	public virtual IEnumerator back() {
-		bool a = true;
-		if (this.ShowGUI == a) this.bck.guiTexture.enabled = true; else this.bck.guiTexture.enabled = false;
-		if (this.ShowGUI == a && Input.touchCount > 0) {
-			int l = default(int);
-			for (l = 0; l < Input.touchCount; l++) {
+		if (this.ShowGUI) this.bck.guiTexture.enabled = true; else this.bck.guiTexture.enabled = false;
+		if (this.ShowGUI && Input.touchCount > 0) {
+			for (int l = 0; l < Input.touchCount; l++) {
 				var touch = Input.GetTouch(l);
 				if (touch.phase == TouchPhase.Began && this.bck.guiTexture.HitTest(touch.position)) {
 					this.transform.audio.Play((ulong)this.audi.length);
