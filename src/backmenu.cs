@@ -32,7 +32,7 @@ public class backmenu : UnityEngine.MonoBehaviour
                 UnityEngine.Touch touch = UnityEngine.Input.GetTouch(i);
                 if (touch.phase == UnityEngine.TouchPhase.Began && this.target.guiTexture.HitTest(touch.position))
                 {
-                    yield return new UnityEngine.WaitForSeconds(((System.Single)(4)));
+                    yield return new UnityEngine.WaitForSeconds(4);
                     // A "last" value of 1 sends the player to the "last" scene. Any other value
                     // goes to "menu".
                     if (UnityEngine.PlayerPrefs.GetInt("last") == 1)

@@ -19,13 +19,13 @@ public class control : UnityEngine.MonoBehaviour
         {
             transform.Translate(
                 UnityEngine.Input.acceleration.x * UnityEngine.PlayerPrefs.GetFloat("speedB"),
-                ((System.Single)(0)), ((System.Single)(0)));
+                0, 0);
             return;
         }
 
         transform.Translate(
             UnityEngine.Input.GetAxis("Horizontal") * UnityEngine.PlayerPrefs.GetFloat("speedB"),
-            ((System.Single)(0)), ((System.Single)(0)));
+            0, 0);
     }
 
     public virtual void Main()

@@ -29,7 +29,7 @@ public class donDestroy : UnityEngine.MonoBehaviour
 
         this.cam = UnityEngine.GameObject.Find("Main Camera");
         transform.position = UnityEngine.Vector3.MoveTowards(
-            transform.position, cam.transform.position, ((System.Single)(10)));
+            transform.position, cam.transform.position, 10);
     }
 
     public virtual void Main()

@@ -15,7 +15,7 @@ public class forGuitext : UnityEngine.MonoBehaviour
     public virtual void Update()
     {
         this.gameObject.guiText.fontSize =
-            ((System.Int32)(Mathf.Min(UnityEngine.Screen.height, UnityEngine.Screen.width) / this.saiz));
+            (int)(Mathf.Min(UnityEngine.Screen.height, UnityEngine.Screen.width) / this.saiz);
     }
 
     public virtual void Main()

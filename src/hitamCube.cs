@@ -48,7 +48,7 @@ public class hitamCube : UnityEngine.MonoBehaviour
             yield break;
         }
         UnityEngine.PlayerPrefs.SetString("stop", "stop");
-        transform.audio.Play(((System.UInt64)(this.hon.length)));
+        transform.audio.Play((ulong)this.hon.length);
         // The outcome comes from the gameScore and AIscore values that the score scripts write.
         if (UnityEngine.PlayerPrefs.GetInt("gameScore") >
             UnityEngine.PlayerPrefs.GetInt("AIscore"))
@@ -58,17 +58,17 @@ public class hitamCube : UnityEngine.MonoBehaviour
             if (UnityEngine.PlayerPrefs.GetInt("gameScore") == 5)
             {
                 this.tr.audio.clip = this.Yea;
-                this.tr.audio.Play(((System.UInt64)(this.Yea.length)));
+                this.tr.audio.Play((ulong)this.Yea.length);
                 this.result.audio.clip = this.sound1;
-                this.result.audio.Play(((System.UInt64)(this.sound1.length)));
+                this.result.audio.Play((ulong)this.sound1.length);
                 this.superr.enabled = true;
             }
             else
             {
                 this.tr.audio.clip = this.Yea;
-                this.tr.audio.Play(((System.UInt64)(this.Yea.length)));
+                this.tr.audio.Play((ulong)this.Yea.length);
                 this.result.audio.clip = this.sound2;
-                this.result.audio.Play(((System.UInt64)(this.sound2.length)));
+                this.result.audio.Play((ulong)this.sound2.length);
                 this.win.enabled = true;
             }
             // Beating blue raises level to at least 2, black to 3, green to 4, gold to 5. A higher
@@ -117,14 +117,14 @@ public class hitamCube : UnityEngine.MonoBehaviour
                 UnityEngine.PlayerPrefs.GetInt("AIscore"))
             {
                 this.tr.audio.clip = this.boo;
-                this.tr.audio.Play(((System.UInt64)(this.boo.length)));
+                this.tr.audio.Play((ulong)this.boo.length);
                 this.result.audio.clip = this.sound3;
-                this.result.audio.Play(((System.UInt64)(this.sound3.length)));
+                this.result.audio.Play((ulong)this.sound3.length);
                 this.lose.enabled = true;
             }
         }
         // The two-second pause leaves the result visible before "menu" loads.
-        yield return new UnityEngine.WaitForSeconds(((System.Single)(2)));
+        yield return new UnityEngine.WaitForSeconds(2);
         // Clearing "last" means backmenu's check for 1 will not route to the "last" scene.
         UnityEngine.PlayerPrefs.SetInt("last", 0);
         UnityEngine.Application.LoadLevel("menu");

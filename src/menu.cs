@@ -99,7 +99,7 @@ public class menu : MonoBehaviour {
 				if (touch.phase == TouchPhase.Began && this.fi.guiTexture.HitTest(touch.position)) {
 					this.transform.audio.Play((ulong)this.audi.length);
 					this.fib = true;
-					yield return new WaitForSeconds((float)1);
+					yield return new WaitForSeconds(1);
 				}
 			}
 		}
@@ -113,7 +113,7 @@ public class menu : MonoBehaviour {
 				if (touch.phase == TouchPhase.Began && this.ch.guiTexture.HitTest(touch.position)) {
 					this.transform.audio.Play((ulong)this.audi.length);
 					this.chb = true;
-					yield return new WaitForSeconds((float)1);
+					yield return new WaitForSeconds(1);
 				}
 			}
 		}
@@ -127,7 +127,7 @@ public class menu : MonoBehaviour {
 				if (touch.phase == TouchPhase.Began && this.ex.guiTexture.HitTest(touch.position)) {
 					this.transform.audio.Play((ulong)this.audi.length);
 					this.exb = true;
-					yield return new WaitForSeconds((float)1);
+					yield return new WaitForSeconds(1);
 				}
 			}
 		}

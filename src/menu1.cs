@@ -98,7 +98,7 @@ public class menu1 : MonoBehaviour {
 				if (touch.phase == TouchPhase.Began && this.bck.guiTexture.HitTest(touch.position)) {
 					this.transform.audio.Play((ulong)this.audi.length);
 					this.bckb = true;
-					yield return new WaitForSeconds((float)1);
+					yield return new WaitForSeconds(1);
 				}
 			}
 		}
@@ -123,15 +123,15 @@ public class menu1 : MonoBehaviour {
 						PlayerPrefs.SetString("BdamanAI", "blue");
 					} else if (this.i <= 2) if (PlayerPrefs.GetInt("level") == 2 || PlayerPrefs.GetInt("level") >= 2) {
 						this.fgh = true;
-						yield return new WaitForSeconds((float)1);
+						yield return new WaitForSeconds(1);
 						PlayerPrefs.SetString("BdamanAI", "black");
 					} else this.i = PlayerPrefs.GetInt("level"); else if (this.i <= 3) if (PlayerPrefs.GetInt("level") == 3 || PlayerPrefs.GetInt("level") >= 3) {
 						this.fgh = true;
-						yield return new WaitForSeconds((float)1);
+						yield return new WaitForSeconds(1);
 						PlayerPrefs.SetString("BdamanAI", "green");
 					} else this.i = PlayerPrefs.GetInt("level"); else if (this.i <= 4) if (PlayerPrefs.GetInt("level") == 4 || PlayerPrefs.GetInt("level") >= 4) {
 						this.fgh = true;
-						yield return new WaitForSeconds((float)1);
+						yield return new WaitForSeconds(1);
 						PlayerPrefs.SetString("BdamanAI", "gold");
 					} else this.i = PlayerPrefs.GetInt("level"); else if (this.i <= 5) if (PlayerPrefs.GetInt("level") == 5 || PlayerPrefs.GetInt("level") >= 5) {
 						// Stages 5 to 8 load their own scenes here and do not go through anim or
@@ -141,28 +141,28 @@ public class menu1 : MonoBehaviour {
 						this.bckt.Translate(Vector3.left * Time.deltaTime);
 						yield return new WaitForSeconds(0.5f);
 						Application.LoadLevel("fight 1");
-						yield return new WaitForSeconds((float)1);
+						yield return new WaitForSeconds(1);
 					} else this.i = PlayerPrefs.GetInt("level"); else if (this.i <= 6) if (PlayerPrefs.GetInt("level") == 6 || PlayerPrefs.GetInt("level") >= 6) {
 						this.fgt.Translate(Vector3.right * Time.deltaTime);
 						yield return new WaitForSeconds(0.5f);
 						this.bckt.Translate(Vector3.left * Time.deltaTime);
 						yield return new WaitForSeconds(0.5f);
 						Application.LoadLevel("fight 2");
-						yield return new WaitForSeconds((float)1);
+						yield return new WaitForSeconds(1);
 					} else this.i = PlayerPrefs.GetInt("level"); else if (this.i <= 7) if (PlayerPrefs.GetInt("level") == 7 || PlayerPrefs.GetInt("level") >= 7) {
 						this.fgt.Translate(Vector3.right * Time.deltaTime);
 						yield return new WaitForSeconds(0.5f);
 						this.bckt.Translate(Vector3.left * Time.deltaTime);
 						yield return new WaitForSeconds(0.5f);
 						Application.LoadLevel("fight 3");
-						yield return new WaitForSeconds((float)1);
+						yield return new WaitForSeconds(1);
 					} else this.i = PlayerPrefs.GetInt("level"); else if (this.i <= 8) if (PlayerPrefs.GetInt("level") == 8 || PlayerPrefs.GetInt("level") >= 8) {
 						this.fgt.Translate(Vector3.right * Time.deltaTime);
 						yield return new WaitForSeconds(0.5f);
 						this.bckt.Translate(Vector3.left * Time.deltaTime);
 						yield return new WaitForSeconds(0.5f);
 						Application.LoadLevel("fight 4");
-						yield return new WaitForSeconds((float)1);
+						yield return new WaitForSeconds(1);
 					} else this.i = PlayerPrefs.GetInt("level");
 				}
 			}

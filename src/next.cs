@@ -40,7 +40,7 @@ public class next : MonoBehaviour {
 					PlayerPrefs.SetFloat("speedB", 0.5f);
 					PlayerPrefs.SetFloat("shotSpeed", 20f);
 					this.backk = true;
-					yield return new WaitForSeconds((float)1);
+					yield return new WaitForSeconds(1);
 					Application.LoadLevel("menu");
 				}
 			}

@@ -11,7 +11,7 @@ public class nextScene : MonoBehaviour {
 	/// Splash delay: the menu loads two seconds after the scene starts.
 	/// </summary>
 	public virtual IEnumerator Start() {
-		yield return new WaitForSeconds((float)2);
+		yield return new WaitForSeconds(2);
 		Application.LoadLevel("menu");
 	}
 

@@ -23,7 +23,7 @@ public class pause : MonoBehaviour {
 	/// Stops time and shows the panel. "masa" set to 1 tells powerShotAI to keep time frozen.
 	/// </summary>
 	public virtual void OnMouseDown() {
-		Time.timeScale = (float)0;
+		Time.timeScale = 0;
 		this.main.active = true;
 		PlayerPrefs.SetInt("masa", 1);
 	}

@@ -37,7 +37,7 @@ public class powerShot : MonoBehaviour {
 		Rigidbody cc = (Rigidbody)Instantiate(this.bullet, this.transform.position, this.transform.rotation);
 		// The speed comes from the saved "shotSpeed" value and points along the shooter's forward
 		// axis.
-		cc.velocity = this.transform.TransformDirection(new Vector3((float)0, (float)0, PlayerPrefs.GetFloat("shotSpeed")));
+		cc.velocity = this.transform.TransformDirection(new Vector3(0, 0, PlayerPrefs.GetFloat("shotSpeed")));
 		// Each projectile is removed 2.5 s after it is spawned.
 		Destroy(cc.gameObject, 2.5f);
 		PlayerPrefs.SetInt("hit", PlayerPrefs.GetInt("hit") - 300);

@@ -31,9 +31,9 @@ public class powerShotAI : MonoBehaviour {
 		Rigidbody cc = (Rigidbody)Instantiate(this.bullet, this.transform.position, this.transform.rotation);
 		// While the game is paused the shot is spawned but gets no velocity, and firing it keeps
 		// time frozen. Otherwise it puts time back to normal speed.
-		if (PlayerPrefs.GetInt("masa") == 1) Time.timeScale = (float)0; else {
-			Time.timeScale = (float)1;
-			cc.velocity = this.transform.TransformDirection(new Vector3((float)0, (float)0, PlayerPrefs.GetFloat("shotSpeed")));
+		if (PlayerPrefs.GetInt("masa") == 1) Time.timeScale = 0; else {
+			Time.timeScale = 1;
+			cc.velocity = this.transform.TransformDirection(new Vector3(0, 0, PlayerPrefs.GetFloat("shotSpeed")));
 		}
 
 		Destroy(cc.gameObject, 2.5f);

@@ -18,7 +18,7 @@ public class resume : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void OnMouseDown()
     {
-        UnityEngine.Time.timeScale = ((System.Single)(1));
+        UnityEngine.Time.timeScale = 1;
         this.main.active = false;
         UnityEngine.PlayerPrefs.SetInt("masa", 0);
     }

@@ -9,5 +9,5 @@ public class rotate : MonoBehaviour {
 	public rotate() {
 	}
 
-	public virtual void Update() => this.transform.Rotate((float)0, 0.5f, (float)0);
+	public virtual void Update() => this.transform.Rotate(0, 0.5f, 0);
 }

@@ -10,5 +10,5 @@ public class rotate1 : MonoBehaviour {
 	public rotate1() {
 	}
 
-	public virtual void Update() => this.transform.Rotate((float)0, (float)5, (float)0);
+	public virtual void Update() => this.transform.Rotate(0, 5, 0);
 }

@@ -25,7 +25,7 @@ public class shoot : MonoBehaviour {
 	/// </summary>
 	public virtual void hot(string key) {
 		Rigidbody cc = (Rigidbody)Instantiate(this.bullet, this.transform.position, this.transform.rotation);
-		cc.velocity = this.transform.TransformDirection(new Vector3((float)0, (float)0, PlayerPrefs.GetFloat("shotSpeed")));
+		cc.velocity = this.transform.TransformDirection(new Vector3(0, 0, PlayerPrefs.GetFloat("shotSpeed")));
 		Destroy(cc.gameObject, 2.5f);
 		PlayerPrefs.SetInt(key, PlayerPrefs.GetInt(key) + 1);
 	}

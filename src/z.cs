@@ -60,7 +60,7 @@ public class z : MonoBehaviour {
 					// becomes 1. Unity reads that delay in audio samples, not seconds.
 					this.transform.audio.Play((ulong)this.audi.length);
 					this.hlpb = true;
-					yield return new WaitForSeconds((float)1);
+					yield return new WaitForSeconds(1);
 				}
 			}
 		}
@@ -74,7 +74,7 @@ public class z : MonoBehaviour {
 				if (touch.phase == TouchPhase.Began && this.bck.guiTexture.HitTest(touch.position)) {
 					this.transform.audio.Play((ulong)this.audi.length);
 					this.bckb = true;
-					yield return new WaitForSeconds((float)1);
+					yield return new WaitForSeconds(1);
 				}
 			}
 		}
