@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -16,6 +15,6 @@ public class hitPoint : MonoBehaviour {
 		// rebuilt every frame either way.
 		if (PlayerPrefs.GetInt("hit") >= 100) this.i.renderer.enabled = true; else this.i.renderer.enabled = false;
 		// With "hit" at 150 this reads "150SHOT!!", with no space between the number and the word.
-		this.i.text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("hit").ToString(), "SHOT!!");
+		this.i.text = PlayerPrefs.GetInt("hit") + "SHOT!!";
 	}
 }

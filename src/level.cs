@@ -1,5 +1,3 @@
-using Boo.Lang.Runtime;
-
 /// <summary>
 /// Empty behaviour; none of its Unity message methods do anything.
 /// </summary>

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -11,7 +10,7 @@ public class point : MonoBehaviour {
 	public virtual void Start() {
 		// Shows the running total, then clears the per-match scores for the player and the
 		// opponent.
-		this.et.text = RuntimeServices.op_Addition("POINT : ", (object)PlayerPrefs.GetInt("totalScore"));
+		this.et.text = "POINT : " + PlayerPrefs.GetInt("totalScore");
 		PlayerPrefs.SetInt("gameScore", 0);
 		PlayerPrefs.SetInt("AIscore", 0);
 	}

@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [System.Serializable]
@@ -81,7 +80,7 @@ public class time : MonoBehaviour
 		}
 		// Shows time1 as quotient and remainder of 60, e.g. 125 gives "2 : 5" with no zero
 		// padding.
-		masa.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition((time1 / 60).ToString(), " : "), (time1 % 60).ToString());
+		masa.text = time1 / 60 + " : " + time1 % 60;
 	}
 
 	public virtual void Main()

@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [System.Serializable]
@@ -71,7 +70,7 @@ public class time1 : MonoBehaviour
 			}
 		}
 		// Shown as fv/60 and fv%60, e.g. 190 gives "3 : 10".
-		masa.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition((fv / 60).ToString(), " : "), (fv % 60).ToString());
+		masa.text = fv / 60 + " : " + fv % 60;
 		// "time" holds minutes, e.g. 90 stores 1.5.
 		PlayerPrefs.SetFloat("time", fv / 60f);
 		// Keeps the largest stored "time" as "topTime"; runs every frame, even while paused.
