@@ -29,19 +29,18 @@ public class hitamCube : UnityEngine.MonoBehaviour
     /// Coroutine run on every collision, but the match ends only on the fifth contact with a
     /// "hitam"-tagged object.
     /// </summary>
-    public virtual System.Collections.IEnumerator OnCollisionEnter(UnityEngine.Collision Other)
+    public virtual System.Collections.IEnumerator OnCollisionEnter(UnityEngine.Collision other)
     {
         // The clip is assigned before the tag check, so every collision sets it.
         transform.audio.clip = this.hon;
-        if (!(Other.gameObject.tag ==
-              "hitam"))
+        if (other.gameObject.tag != "hitam")
         {
             yield break;
         }
         // Only "hitam" hits count, and x passes 5 once, so the ending runs once (later hits give
         // 6, 7...).
         x += 1;
-        if (!(x == 5))
+        if (x != 5)
         {
             yield break;
         }

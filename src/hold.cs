@@ -6,8 +6,7 @@ public class hold : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void OnCollisionEnter(UnityEngine.Collision hit)
     {
-        if (!(hit.gameObject.tag ==
-              "lantai"))
+        if (hit.gameObject.tag != "lantai")
         {
             return;
         }

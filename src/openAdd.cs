@@ -9,7 +9,7 @@ public class openAdd : UnityEngine.MonoBehaviour
     {
         // Integer Range excludes the maximum, so i is 0 or 1, giving Menu2 a one-in-two chance.
         this.i = Random.Range(0, 2);
-        if (!(this.i == 1))
+        if (this.i != 1)
         {
             return;
         }
