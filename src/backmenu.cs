@@ -8,18 +8,18 @@ public class backmenu : UnityEngine.MonoBehaviour
     }
 
     /// <summary>
-    /// Starts a new shot coroutine every frame, and each one checks the touches of its own frame.
+    /// Starts a new back coroutine every frame, and each one checks the touches of its own frame.
     /// </summary>
     public virtual void Update()
     {
-        StartCoroutine_Auto(this.shot());
+        StartCoroutine_Auto(this.back());
     }
 
     /// <summary>
     /// Acts only while target is visible and a touch begins inside it. It waits four seconds, then
     /// loads a scene.
     /// </summary>
-    public virtual System.Collections.IEnumerator shot()
+    public virtual System.Collections.IEnumerator back()
     {
         if (this.target.guiTexture.enabled &&
             UnityEngine.Input.touchCount > 0)

@@ -176,8 +176,8 @@ public class menu1 : MonoBehaviour {
 		if (this.ShowGUI) this.L.guiTexture.enabled = true; else this.L.guiTexture.enabled = false;
 		if (this.ShowGUI && Input.touchCount > 0) {
 			for (int a = 0; a < Input.touchCount; a++) {
-				var k = Input.GetTouch(a);
-				if (k.phase == TouchPhase.Began && this.L.guiTexture.HitTest(k.position)) {
+				var touch = Input.GetTouch(a);
+				if (touch.phase == TouchPhase.Began && this.L.guiTexture.HitTest(touch.position)) {
 					this.transform.audio.Play((ulong)this.audi.length);
 					if (this.i > 1) this.i--;
 				}
@@ -193,8 +193,8 @@ public class menu1 : MonoBehaviour {
 		if (this.ShowGUI) this.R.guiTexture.enabled = true; else this.R.guiTexture.enabled = false;
 		if (this.ShowGUI && Input.touchCount > 0) {
 			for (int a = 0; a < Input.touchCount; a++) {
-				var k = Input.GetTouch(a);
-				if (k.phase == TouchPhase.Began && this.R.guiTexture.HitTest(k.position)) {
+				var touch = Input.GetTouch(a);
+				if (touch.phase == TouchPhase.Began && this.R.guiTexture.HitTest(touch.position)) {
 					this.transform.audio.Play((ulong)this.audi.length);
 					if (this.i < 8) this.i++;
 				}

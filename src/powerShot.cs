@@ -27,19 +27,19 @@ public class powerShot : MonoBehaviour {
 		// From 9000 that is about 30 shots.
 		if (this.pS) {
 			this.bd.audio.Play((ulong)this.sound.length);
-			this.hot();
+			this.fire();
 		}
 
 		this.shot();
 	}
 
-	public virtual void hot() {
-		Rigidbody cc = (Rigidbody)Instantiate(this.bullet, this.transform.position, this.transform.rotation);
+	public virtual void fire() {
+		Rigidbody marble = (Rigidbody)Instantiate(this.bullet, this.transform.position, this.transform.rotation);
 		// The speed comes from the saved "shotSpeed" value and points along the shooter's forward
 		// axis.
-		cc.velocity = this.transform.TransformDirection(new Vector3(0, 0, PlayerPrefs.GetFloat("shotSpeed")));
+		marble.velocity = this.transform.TransformDirection(new Vector3(0, 0, PlayerPrefs.GetFloat("shotSpeed")));
 		// Each projectile is removed 2.5 s after it is spawned.
-		Destroy(cc.gameObject, 2.5f);
+		Destroy(marble.gameObject, 2.5f);
 		PlayerPrefs.SetInt("hit", PlayerPrefs.GetInt("hit") - 300);
 	}
 
@@ -47,8 +47,8 @@ public class powerShot : MonoBehaviour {
 		if (this.ShowGUI) this.target.guiTexture.enabled = true; else this.target.guiTexture.enabled = false;
 		if (this.ShowGUI && Input.touchCount > 0) {
 			for (int a = 0; a < Input.touchCount; a++) {
-				var i = Input.GetTouch(a);
-				if (i.phase == TouchPhase.Began && this.target.guiTexture.HitTest(i.position)) this.pS = true;
+				var touch = Input.GetTouch(a);
+				if (touch.phase == TouchPhase.Began && this.target.guiTexture.HitTest(touch.position)) this.pS = true;
 			}
 		}
 	}

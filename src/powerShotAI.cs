@@ -23,20 +23,20 @@ public class powerShotAI : MonoBehaviour {
 		if (PlayerPrefs.GetInt("hitAI") < 300) this.pS = false;
 		if (this.pS) {
 			this.bd.audio.Play((ulong)this.sound.length);
-			this.hot();
+			this.fire();
 		}
 	}
 
-	public virtual void hot() {
-		Rigidbody cc = (Rigidbody)Instantiate(this.bullet, this.transform.position, this.transform.rotation);
+	public virtual void fire() {
+		Rigidbody marble = (Rigidbody)Instantiate(this.bullet, this.transform.position, this.transform.rotation);
 		// While the game is paused the shot is spawned but gets no velocity, and firing it keeps
 		// time frozen. Otherwise it puts time back to normal speed.
 		if (PlayerPrefs.GetInt("masa") == 1) Time.timeScale = 0; else {
 			Time.timeScale = 1;
-			cc.velocity = this.transform.TransformDirection(new Vector3(0, 0, PlayerPrefs.GetFloat("shotSpeed")));
+			marble.velocity = this.transform.TransformDirection(new Vector3(0, 0, PlayerPrefs.GetFloat("shotSpeed")));
 		}
 
-		Destroy(cc.gameObject, 2.5f);
+		Destroy(marble.gameObject, 2.5f);
 		PlayerPrefs.SetInt("hitAI", PlayerPrefs.GetInt("hitAI") - 300);
 	}
 }

@@ -10,5 +10,5 @@ public class shoot1 : shoot {
 	public shoot1() {
 	}
 
-	public override void Update() => this.hot("hitAI");
+	public override void Update() => this.fire("hitAI");
 }

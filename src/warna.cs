@@ -14,10 +14,10 @@ public class warna : MonoBehaviour
 
 	public virtual void Start()
 	{
-		StartCoroutine_Auto(ayam());
+		StartCoroutine_Auto(pulse());
 	}
 
-	public virtual IEnumerator ayam()
+	public virtual IEnumerator pulse()
 	{
 		// Alpha falls from 0.8 to 0.2 and back, one step per 0.05 s, 0.35 s a pulse.
 		float[] alphas = new float[] { 0.8f, 0.6f, 0.4f, 0.2f, 0.4f, 0.6f, 0.8f };
